@@ -75,8 +75,6 @@ namespace maAccuMeterNet
 			InitializeComponent();
 			
 			OnUpdateGui();
-
-			backgroundWorker1.RunWorkerAsync();
 		}
 
 		#endregion // Initialization
@@ -168,7 +166,7 @@ namespace maAccuMeterNet
 		{
             TimeSpan span = m_lstItems[0].Date - DateTime.MinValue;
 
-			if (m_chart.Series[0].Points.Count == 0) {
+			if (m_chart.Tag == null) {
 
             	AddItemToChart(m_lstItems[0].Date - span, 
 					m_lstItems[0].V1a, 
@@ -187,7 +185,7 @@ namespace maAccuMeterNet
 
 			if ((item.Date - prevItem.Date).TotalSeconds >= Decimal.ToDouble(m_numRefreshChart.Value)) {
 
-				uint totalSec = 0;
+				double totalSec = 0;
 				uint v1a = 0;
 				uint v1b = 0;
                 uint v2a = 0;
@@ -210,7 +208,7 @@ namespace maAccuMeterNet
 					i1 += (uint)(currItem.I1 * stepSpan.TotalSeconds);
 					i2 += (uint)(currItem.I2 * stepSpan.TotalSeconds);
 
-					totalSec += (uint)stepSpan.TotalSeconds;
+					totalSec += stepSpan.TotalSeconds;
 
 					if (currItem == item) {
 						break;
@@ -453,6 +451,8 @@ namespace maAccuMeterNet
 
 			// allow user to resize the window to make it bigger but not smaller
 			MinimumSize = Size;
+
+			backgroundWorker1.RunWorkerAsync();
 		}
 
 		void ResetChart() {
