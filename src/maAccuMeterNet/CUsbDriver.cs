@@ -51,9 +51,10 @@ namespace Usb
 		public static IntPtr UsbHidOpenDevice(int nVendorId, string strVendorName, int nProductId, string strProductName)
 		{
 			IntPtr pDevices = hid_enumerate((ushort)nVendorId, (ushort)nProductId);
+			IntPtr pDevice = pDevices;
 			IntPtr pHandle = IntPtr.Zero;
 
-			for (IntPtr pDevice = pDevices; pDevice != IntPtr.Zero && pHandle == IntPtr.Zero; ) {
+			while (pDevice != IntPtr.Zero && pHandle == IntPtr.Zero) {
 				HidDeviceInfo info = (HidDeviceInfo)Marshal.PtrToStructure(pDevice, typeof(HidDeviceInfo));
 
 				if (WideString(info.pManufacturer) == strVendorName && WideString(info.pProduct) == strProductName) {
