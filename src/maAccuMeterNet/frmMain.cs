@@ -147,15 +147,17 @@ namespace maAccuMeterNet
 
 		void AddItem(CVoltsItem item)
 		{
-			if (m_lstItems.Count > 0) {
-				
-				TimeSpan span = item.Date - m_lstItems[m_lstItems.Count - 1].Date;
+			lock (m_lstItems) {
+				if (m_lstItems.Count > 0) {
+					
+					TimeSpan span = item.Date - m_lstItems[m_lstItems.Count - 1].Date;
 
-				m_fCapacity1 += (span.TotalSeconds / 3600) * ((m_lstItems[m_lstItems.Count - 1].I1 + item.I1) / 2d); // [mAh]
-				m_fCapacity2 += (span.TotalSeconds / 3600) * ((m_lstItems[m_lstItems.Count - 1].I2 + item.I2) / 2d); // [mAh]
+					m_fCapacity1 += (span.TotalSeconds / 3600) * ((m_lstItems[m_lstItems.Count - 1].I1 + item.I1) / 2d); // [mAh]
+					m_fCapacity2 += (span.TotalSeconds / 3600) * ((m_lstItems[m_lstItems.Count - 1].I2 + item.I2) / 2d); // [mAh]
+				}
+
+				m_lstItems.Add(item);
 			}
-
-			m_lstItems.Add(item);
 		}
 
 		#endregion // Voltage data
@@ -466,8 +468,10 @@ namespace maAccuMeterNet
 		{
 			ResetChart();
 
-			foreach (CVoltsItem item in m_lstItems) {
-				AddItemToChart(item);
+			lock (m_lstItems) {
+				foreach (CVoltsItem item in m_lstItems) {
+					AddItemToChart(item);
+				}
 			}
 		}
 
@@ -476,9 +480,11 @@ namespace maAccuMeterNet
 			if (MessageBox.Show("Are you sure to clear all data?", "Reset data", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes) {
 				
 				ResetChart();
-				m_lstItems.Clear();
-				m_fCapacity1 = 0;
-				m_fCapacity2 = 0;
+				lock (m_lstItems) {
+					m_lstItems.Clear();
+					m_fCapacity1 = 0;
+					m_fCapacity2 = 0;
+				}
 			}
 		}
 
@@ -486,8 +492,10 @@ namespace maAccuMeterNet
 		{
 			ResetChart();
 
-			foreach (CVoltsItem item in m_lstItems) {
-				AddItemToChart(item);
+			lock (m_lstItems) {
+				foreach (CVoltsItem item in m_lstItems) {
+					AddItemToChart(item);
+				}
 			}
 		}
 
