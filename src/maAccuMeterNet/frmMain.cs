@@ -199,7 +199,7 @@ namespace maAccuMeterNet
 					index < m_lstItems.Count;
 					index++) {
 
-					CVoltsItem currItem = (CVoltsItem)m_lstItems[index];
+					CVoltsItem currItem = m_lstItems[index];
 
 					TimeSpan stepSpan = currItem.Date - prevItem.Date;
 
